@@ -1,0 +1,37 @@
+using System;
+
+namespace RennoZa
+{
+    class Reading
+    {
+        public string type;
+        public DateTime t;
+        int rn;
+
+        
+
+        public Reading(string _type, int _rn)
+        {
+            type = _type;
+            rn = _rn;
+        }
+
+        public Reading()
+        {
+           
+        }
+
+        public void setReadingTime(int aReadingDay, int aReadingMonth, int aReadingYear, int aReadingHour, int aReadingMinute, int aReadingSecond)
+        {
+            // Arguments arrive day-month-year but DateTime takes year-month-day; an impossible
+            // date such as 31 April throws ArgumentOutOfRangeException.
+            t = new DateTime(aReadingYear, aReadingMonth, aReadingDay, aReadingHour, aReadingMinute, aReadingSecond);
+        }
+
+        public string getReadingTime()
+        {
+            // Long formats follow the current culture, so this text varies by locale.
+            return (t.ToLongDateString() + " " + t.ToLongTimeString());
+        }
+    }
+}
