@@ -13,6 +13,7 @@ namespace RennoZa
             this.label1 = new System.Windows.Forms.Label();
             this.rennozaComs = new System.Windows.Forms.ComboBox();
             this.rennozaTestConnect = new System.Windows.Forms.Button();
+            this.rennozaFind = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.mivorixHelp = new System.Windows.Forms.LinkLabel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -83,6 +84,16 @@ namespace RennoZa
             this.rennozaTestConnect.Text = "Test Connection";
             this.rennozaTestConnect.UseVisualStyleBackColor = true;
             this.rennozaTestConnect.Click += new System.EventHandler(this.MivoRix_TestConnection);
+            // 
+            // rennozaFind
+            // 
+            this.rennozaFind.Location = new System.Drawing.Point(32, 88);
+            this.rennozaFind.Name = "rennozaFind";
+            this.rennozaFind.Size = new System.Drawing.Size(180, 30);
+            this.rennozaFind.TabIndex = 34;
+            this.rennozaFind.Text = "Find";
+            this.rennozaFind.UseVisualStyleBackColor = true;
+            this.rennozaFind.Click += new System.EventHandler(this.MivoRix_Find);
             // 
             // groupBox1
             // 
@@ -180,6 +191,7 @@ namespace RennoZa
             this.Controls.Add(this.label1);
             this.Controls.Add(this.rennozaComs);
             this.Controls.Add(this.rennozaTestConnect);
+            this.Controls.Add(this.rennozaFind);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximumSize = new System.Drawing.Size(313, 500);
             this.Name = "MivoRixSettings";
@@ -199,6 +211,7 @@ namespace RennoZa
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox rennozaComs;
         private System.Windows.Forms.Button rennozaTestConnect;
+        private System.Windows.Forms.Button rennozaFind;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.LinkLabel mivorixHelp;
         private System.Windows.Forms.GroupBox groupBox2;

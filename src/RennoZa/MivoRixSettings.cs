@@ -117,8 +117,8 @@ namespace RennoZa
         /// </summary>
         public bool MivoRix_Connect()
         {
-            // Passed by ref, so each call overwrites it with the length the device returned; later
-            // buffers are sized by that value, not 255.
+            // Passed by ref, so each call overwrites it with the length the device returned; it is
+            // reset to 255 before the next string is read.
             int MAX_CHARS = 255; // Constant for Name,ID, and other string lengths
 
             Console.WriteLine("Connecting to RennoZa");
@@ -172,6 +172,7 @@ namespace RennoZa
                         idBuilder.Length = MAX_CHARS;
                         
                         //Get list of connected and streaming modules
+                        MAX_CHARS = 255;
                         retCode = Vitals247EmrCommon.GetUnitModuleList(gUnitHandle, ref MAX_CHARS,idBuilder);
                         if (retCode == 0)
                         {
@@ -252,12 +253,13 @@ namespace RennoZa
             this.rennozaLoader.Visible = true;
             String tester = null;
 
-            // Returns null when no listed port answers; on success the loader stays visible.
+            // Returns null when no listed port answers.
             tester = utils.autoSenseADviews(coms, gUnitNdx);
 
             if (tester != null)
             {
                 this.rennozaComs.SelectedItem = tester;
+                this.rennozaLoader.Visible = false;
             }
             else
             {
