@@ -185,8 +185,8 @@ namespace RennoZa
             patient.MI = this.rennoza_mi.Text.Trim();
 
             bool isV3 = this.settings.hl7_version == "V3.0";
-            V2 v2 = new V2(patient);
-            V3 v3 = new V3(patient);
+            V2 v2 = isV3 ? null : new V2(patient);
+            V3 v3 = isV3 ? new V3(patient) : null;
             foreach (var test in this.tests)
             {
                 if (isV3)
