@@ -112,8 +112,8 @@ namespace RennoZa
         }
 
         /// <summary>
-        /// Returns true only when the unit ID was read; a failed module-list read still reports
-        /// success after showing the error and disconnecting.
+        /// Returns true only when the unit ID and the module list were read; a failed read shows
+        /// the error and disconnects.
         /// </summary>
         public bool MivoRix_Connect()
         {
@@ -186,6 +186,7 @@ namespace RennoZa
                             String errString = utils.getErrorString(retCode);
                             MivoRix_showError(errString, retCode);
                             MivoRix_Disconnect();
+                            return false;
                         }
 
                         idBuilder.Length = MAX_CHARS;
@@ -321,14 +322,19 @@ namespace RennoZa
             this.rennoza_getDateTime.Enabled = false;
             if (this.MivoRix_Connect())
             {//get time
-                // errCode is not checked, so the date is built from whatever values come back.
-                Vitals247TimeAndDate.GetUnitTimeDate(gUnitHandle, out year, out month, out day, out hour, out min, out sec, out errCode);
+                int retCode = Vitals247TimeAndDate.GetUnitTimeDate(gUnitHandle, out year, out month, out day, out hour, out min, out sec, out errCode);
+                if (retCode == 0 && errCode == 0)
+                {
+                    DateTime adTime = new DateTime(year, month, day, hour, min, sec);
+                    String theDate = adTime.ToLongDateString() + "\n" + adTime.ToLongTimeString();
 
-                // Throws if the unit returns an out-of-range field, such as month 0.
-                DateTime adTime = new DateTime(year, month, day, hour, min, sec);
-                String theDate = adTime.ToLongDateString() + "\n" + adTime.ToLongTimeString();
-
-                MessageBox.Show(theDate, "Unit Date/Time");
+                    MessageBox.Show(theDate, "Unit Date/Time");
+                }
+                else
+                {
+                    errCode = retCode != 0 ? retCode : errCode;
+                    MivoRix_showError(utils.getErrorString(errCode), errCode);
+                }
                 MivoRix_Disconnect();
             }
             this.rennoza_getDateTime.Enabled = true;
@@ -343,9 +349,16 @@ namespace RennoZa
 
             if (MivoRix_Connect())
             {//set time
-                Vitals247TimeAndDate.SetUnitTimeDate(gUnitHandle, now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
+                int retCode = Vitals247TimeAndDate.SetUnitTimeDate(gUnitHandle, now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
                 MivoRix_Disconnect();
-                MessageBox.Show(now.ToLongDateString() + "\n" + now.ToLongTimeString(), "Unit Date/Time Set");
+                if (retCode == 0)
+                {
+                    MessageBox.Show(now.ToLongDateString() + "\n" + now.ToLongTimeString(), "Unit Date/Time Set");
+                }
+                else
+                {
+                    MivoRix_showError(utils.getErrorString(retCode), retCode);
+                }
             }
             this.rennoza_setDateTime.Enabled = true;
         }
@@ -381,6 +394,7 @@ namespace RennoZa
                 // leaves all three unchanged.
                 RennoZa.Properties.Settings.Default.hl7Path = this.rennoza_HL7Path.Text = this.hl7_path = path;
             }
+            dlg.Dispose();
         }
 
         private void rennoza_HL7Version_SelectedIndexChanged(object sender, EventArgs e)

@@ -12,6 +12,7 @@
  *   id TEXT                  the unit ID
  *   modules LIST             e.g. BP,SpO2,Temperature
  *   clock Y M D h m s        the unit's clock when the file is read (default: the host's)
+ *   fail NAME CODE           the entry point NAME answers with error CODE
  *   reading SET TYPE Y M D h m s V1 V2 V3 V4 ERROR
  *     TYPE 0 (BP): systolic, diastolic, heart rate, MAP
  *     TYPE 1 (SpO2): SpO2, heart rate
@@ -47,6 +48,8 @@ static long clockOffset;
 static reading_t readings[MAX_READINGS];
 static int readingCount;
 static char currentPort[64];
+static char failName[64];
+static int failCode;
 
 static time_t localTime(int y, int mo, int d, int h, int mi, int s)
 {
@@ -78,7 +81,7 @@ static void loadUnit(void)
     }
     snprintf(loaded, sizeof loaded, "%s", path);
     units = 0;
-    unitPort[0] = unitId[0] = unitModules[0] = '\0';
+    unitPort[0] = unitId[0] = unitModules[0] = failName[0] = '\0';
     clockOffset = 0;
     readingCount = 0;
 
@@ -109,6 +112,9 @@ static void loadUnit(void)
         {
             snprintf(unitModules, sizeof unitModules, "%s", line + 8);
         }
+        else if (sscanf(line, "fail %63s %d", failName, &failCode) == 2)
+        {
+        }
         else if (sscanf(line, "clock %d %d %d %d %d %d", &c[0], &c[1], &c[2], &c[3], &c[4], &c[5]) == 6)
         {
             clockOffset = (long)(localTime(c[0], c[1], c[2], c[3], c[4], c[5]) - time(NULL));
@@ -137,6 +143,13 @@ static int reachUnit(int aUnitHandle)
         return ERR_NO_RESPONSE;
     }
     return 0;
+}
+
+/* As reachUnit, then the error that a "fail" line gives the entry point NAME. */
+static int answer(int aUnitHandle, const char *name)
+{
+    int rc = reachUnit(aUnitHandle);
+    return rc == 0 && strcmp(failName, name) == 0 ? failCode : rc;
 }
 
 /* Copies text into a buffer of aLength bytes and sets aLength to the length written. */
@@ -213,7 +226,7 @@ int GetUnitId(int aUnitHandle, int *aLength, char *aUnitId)
 
 int GetUnitModuleList(int aUnitHandle, int *aLength, char *aList)
 {
-    int rc = reachUnit(aUnitHandle);
+    int rc = answer(aUnitHandle, "GetUnitModuleList");
     if (rc == 0)
     {
         copyText(unitModules, aLength, aList);
@@ -268,7 +281,7 @@ int ReadingErrorCodeToText(int aModuleId, int aErrorCode, int *aLength, char *aT
 int GetUnitTimeDate(int aUnitHandle, int *aYear, int *aMonth, int *aDay,
                     int *aHour, int *aMinute, int *aSecond, int *aErrorCode)
 {
-    int rc = reachUnit(aUnitHandle);
+    int rc = answer(aUnitHandle, "GetUnitTimeDate");
     time_t now;
     struct tm t;
 
@@ -291,7 +304,7 @@ int GetUnitTimeDate(int aUnitHandle, int *aYear, int *aMonth, int *aDay,
 int SetUnitTimeDate(int aUnitHandle, int aYear, int aMonth, int aDay,
                     int aHour, int aMinute, int aSecond)
 {
-    int rc = reachUnit(aUnitHandle);
+    int rc = answer(aUnitHandle, "SetUnitTimeDate");
     if (rc == 0)
     {
         clockOffset = (long)(localTime(aYear, aMonth, aDay, aHour, aMinute, aSecond) - time(NULL));

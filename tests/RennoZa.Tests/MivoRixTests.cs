@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -47,6 +49,28 @@ namespace RennoZa.Tests
             return Get<Control>(form, field).Text;
         }
 
+        /// <summary>
+        /// Runs the action, closing each message box it shows; gives their titles and texts.
+        /// </summary>
+        static List<string> Answering(Action action)
+        {
+            List<string> boxes = new List<string>();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        boxes.Add(box.Text + ": " + Get<string>(box, "msgbox_text"));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return boxes;
+        }
+
         [Fact]
         public void GetReadingsShowsTheLatestSetAndTheLibraryTextOfAReadingError()
         {
@@ -91,7 +115,7 @@ namespace RennoZa.Tests
                 Click(window, "MivoRix_sendHL7");
 
                 string v2 = File.ReadAllText(Assert.Single(Directory.GetFiles(folder, "P77_*.hl7")));
-                Assert.Contains("\rPID||P77|||Doe^Jane^Q^^^|", v2);
+                Assert.Contains("\rPID|||P77||Doe^Jane^Q^^^|", v2);
                 Assert.Contains("|8480-6^Systolic blood pressure||124|mm[Hg]|", v2);
                 Assert.Contains("|59408-5^Oxygen saturation||98|%|", v2);
                 Assert.Contains("|8310-5^Body temperature||98.7|[degF]|", v2);
@@ -105,7 +129,7 @@ namespace RennoZa.Tests
         }
 
         [Fact]
-        public void ConnectKeepsTheWholeModuleListAfterAShorterUnitId()
+        public void ConnectKeepsTheWholeModuleListAfterAShorterUnitIdAndFailsWhenTheListCannotBeRead()
         {
             Attach("COM3", "port COM3\nid RZ-1\nmodules BP,SpO2,Temperature\n");
             using (MivoRixSettings settings = new MivoRixSettings())
@@ -113,6 +137,61 @@ namespace RennoZa.Tests
                 Assert.True(settings.MivoRix_Connect());
                 Assert.Equal(new[] { "BP", "SpO2", "Temperature" }, settings.modules);
             }
+
+            Attach("COM3", "port COM3\nid RZ-1\nmodules BP\nfail GetUnitModuleList 7\n");
+            using (MivoRixSettings settings = new MivoRixSettings())
+            {
+                bool connected = true;
+                Assert.Single(Answering(() => connected = settings.MivoRix_Connect()), box => box.StartsWith("Not Connected"));
+                Assert.False(connected);
+            }
+        }
+
+        [Fact]
+        public void UnitDateAndTimeAreReadAndSetAndTheirErrorsShown()
+        {
+            Attach("COM3", "port COM3\nid RZ-1042\nmodules BP\nclock 2026 12 10 9 30 0\n");
+            using (MivoRixSettings settings = new MivoRixSettings())
+            {
+                string unitDay = new DateTime(2026, 12, 10).ToLongDateString();
+                Assert.Contains("Unit Date/Time: " + unitDay, Assert.Single(Answering(() => Click(settings, "MivoRix_showDateAndTime"))));
+                Assert.StartsWith("Unit Date/Time Set: ", Assert.Single(Answering(() => Click(settings, "MivoRix_setDateAndTime"))));
+                Assert.Contains(DateTime.Now.ToLongDateString(), Assert.Single(Answering(() => Click(settings, "MivoRix_showDateAndTime"))));
+            }
+
+            foreach (string call in new[] { "GetUnitTimeDate", "SetUnitTimeDate" })
+            {
+                Attach("COM3", "port COM3\nid RZ-1042\nmodules BP\nfail " + call + " 7\n");
+                using (MivoRixSettings settings = new MivoRixSettings())
+                {
+                    List<string> boxes = Answering(() => Click(settings, call == "GetUnitTimeDate" ? "MivoRix_showDateAndTime" : "MivoRix_setDateAndTime"));
+                    Assert.Single(boxes, box => box.StartsWith("Not Connected"));
+                    Assert.DoesNotContain(boxes, box => box.StartsWith("Unit Date/Time"));
+                }
+            }
+        }
+
+        [Fact]
+        public void NoSerialPortMapGivesAnEmptyPortList()
+        {
+            string saved = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "registry-" + Guid.NewGuid())).FullName);
+            AppDomain domain = AppDomain.CreateDomain("no serial ports", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(CountPorts);
+                Assert.Equal(0, domain.GetData("ports"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", saved);
+            }
+        }
+
+        static void CountPorts()
+        {
+            AppDomain.CurrentDomain.SetData("ports", new utils.ComPortUtils().getComPorts().Count);
         }
 
         [Fact]
@@ -124,7 +203,7 @@ namespace RennoZa.Tests
                 using (MivoRixSettings settings = new MivoRixSettings())
                 {
                     settings.Show();
-                    Click(settings, "MivoRix_Find");
+                    Assert.Empty(Answering(() => Click(settings, "MivoRix_Find")));
 
                     Assert.Equal(port, Get<ComboBox>(settings, "rennozaComs").SelectedItem);
                     Assert.False(Get<PictureBox>(settings, "rennozaLoader").Visible);

@@ -132,7 +132,7 @@ namespace RennoZa.HL7
         }
 
         /// <summary>
-        /// The list holds eight slots, so PID-3 sits at index 2 and PID-5 at index 5. Index 0 is
+        /// The list holds eight slots, so PID-3 sits at index 3 and PID-5 at index 5. Index 0 is
         /// the segment name.
         /// </summary>
         public static string PidSegment(HL7Patient patient)
@@ -142,7 +142,7 @@ namespace RennoZa.HL7
                 fields.Add(string.Empty);
 
             fields[0] = "PID";
-            fields[2] = patient.PatientId;
+            fields[3] = patient.PatientId;
             fields[5] = patient.NameField();
 
             return ElementFromSub(fields, '|');

@@ -14,18 +14,16 @@ namespace RennoZa.utils
         public ArrayList getComPorts()
         {
             // Reads the serial port device map. Each value is a port name such as "COM3".
-            RegistryKey rk = Registry.LocalMachine;
-            rk = rk.OpenSubKey("HARDWARE");
-            rk = rk.OpenSubKey("DEVICEMAP");
-            rk = rk.OpenSubKey("SERIALCOMM");
+            RegistryKey rk = Registry.LocalMachine.OpenSubKey("HARDWARE\\DEVICEMAP\\SERIALCOMM");
         
-            string[] ar = rk.GetValueNames();
+            // With no serial ports the key is absent and the list stays empty.
+            string[] ar = rk == null ? new string[0] : rk.GetValueNames();
             ArrayList coms = new ArrayList();
             foreach (string s in ar)
             {
                 string val = (string)rk.GetValue(s);
                 // Scanning starts after the three-letter prefix. The name is cut at the first
-                // non-digit, so "COM12X" becomes "COM12".
+                // non-digit, so "COM12X" becomes "COM12"; "COM12" is kept as it is.
                 for (int i = 3; i < val.Length; i++)
                 {
                     if (!Char.IsDigit(val, i))
@@ -34,11 +32,12 @@ namespace RennoZa.utils
                         val = val.Substring(0, i);
                         System.Console.WriteLine("getComPorts");
                         System.Console.WriteLine(val);
-                        coms.Add(val);
                         break;
                     }
                 }
+                coms.Add(val);
             }
+            rk?.Close();
             return coms;
         }
     }
