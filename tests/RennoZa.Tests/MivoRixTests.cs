@@ -159,12 +159,12 @@ namespace RennoZa.Tests
                 Assert.Contains(DateTime.Now.ToLongDateString(), Assert.Single(Answering(() => Click(settings, "MivoRix_showDateAndTime"))));
             }
 
-            foreach (string call in new[] { "GetUnitTimeDate", "SetUnitTimeDate" })
+            foreach (var (call, handler) in new[] { ("GetUnitTimeDate", "MivoRix_showDateAndTime"), ("SetUnitTimeDate", "MivoRix_setDateAndTime") })
             {
                 Attach("COM3", "port COM3\nid RZ-1042\nmodules BP\nfail " + call + " 7\n");
                 using (MivoRixSettings settings = new MivoRixSettings())
                 {
-                    List<string> boxes = Answering(() => Click(settings, call == "GetUnitTimeDate" ? "MivoRix_showDateAndTime" : "MivoRix_setDateAndTime"));
+                    List<string> boxes = Answering(() => Click(settings, handler));
                     Assert.Single(boxes, box => box.StartsWith("Not Connected"));
                     Assert.DoesNotContain(boxes, box => box.StartsWith("Unit Date/Time"));
                 }
