@@ -3,11 +3,11 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 //*******************************
-//START of Vitals24EmrCommon.h
+//START of Vitals247EmrCommon.h
 //*******************************
 static class Vitals247EmrCommon
 {
-   //form "Vitals247EmrCommon.h"
+   //from "Vitals247EmrCommon.h"
    [DllImport(DllNameVitals247EmrCommon.aDllName, EntryPoint = "GetDllVersion", CharSet = System.Runtime.InteropServices.CharSet.Ansi, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
    public static extern int GetDllVersion(ref int aLength,  // IN OUT*
                                             [MarshalAs(UnmanagedType.LPStr)] StringBuilder aVersionText);  // IN OUT
@@ -189,5 +189,5 @@ static class Vitals247EmrCommon
    }
 }
 //*******************************
-//END of Vitals24EmrCommon.h
+//END of Vitals247EmrCommon.h
 //*******************************
