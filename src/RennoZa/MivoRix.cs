@@ -103,10 +103,10 @@ namespace RennoZa
                     this.rennoza_bp.Text = systolic + "/" + diastolic + " mmHg";
                     this.rennoza_map.Text = map + " mmHg";
                     this.rennoza_pulse.Text = heartRate + " /min";
-                    this.tests.Add(("Systolic blood pressure", "8480-6", reading.t, systolic.ToString(), "mm[Hg]"));
-                    this.tests.Add(("Diastolic blood pressure", "8462-4", reading.t, diastolic.ToString(), "mm[Hg]"));
-                    this.tests.Add(("Mean arterial pressure", "8478-0", reading.t, map.ToString(), "mm[Hg]"));
-                    this.tests.Add(("Heart rate", "8867-4", reading.t, heartRate.ToString(), "/min"));
+                    this.tests.Add(("Systolic blood pressure", "8480-6", reading.time, systolic.ToString(), "mm[Hg]"));
+                    this.tests.Add(("Diastolic blood pressure", "8462-4", reading.time, diastolic.ToString(), "mm[Hg]"));
+                    this.tests.Add(("Mean arterial pressure", "8478-0", reading.time, map.ToString(), "mm[Hg]"));
+                    this.tests.Add(("Heart rate", "8867-4", reading.time, heartRate.ToString(), "/min"));
                 }
                 else if (retCode == 0)
                 {
@@ -121,8 +121,8 @@ namespace RennoZa
                 {
                     this.rennoza_spo2.Text = spo2 + " %";
                     this.rennoza_spo2Pulse.Text = heartRate + " /min";
-                    this.tests.Add(("Oxygen saturation", "59408-5", reading.t, spo2.ToString(), "%"));
-                    this.tests.Add(("Heart rate", "8867-4", reading.t, heartRate.ToString(), "/min"));
+                    this.tests.Add(("Oxygen saturation", "59408-5", reading.time, spo2.ToString(), "%"));
+                    this.tests.Add(("Heart rate", "8867-4", reading.time, heartRate.ToString(), "/min"));
                 }
                 else if (retCode == 0)
                 {
@@ -140,7 +140,7 @@ namespace RennoZa
                     this.rennoza_temperatureSite.Text = location == Vitals247TemperatureLocation.Oral ? "Oral"
                         : location == Vitals247TemperatureLocation.Axillary ? "Axillary"
                         : location == Vitals247TemperatureLocation.Rectal ? "Rectal" : "Unknown";
-                    this.tests.Add(("Body temperature", "8310-5", reading.t, fahrenheit.ToString("0.0", CultureInfo.InvariantCulture), "[degF]"));
+                    this.tests.Add(("Body temperature", "8310-5", reading.time, fahrenheit.ToString("0.0", CultureInfo.InvariantCulture), "[degF]"));
                 }
                 else if (retCode == 0)
                 {

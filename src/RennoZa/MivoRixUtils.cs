@@ -39,7 +39,7 @@ namespace RennoZa
         /// Tries ports from the last entry to the first. Returns the first port where both setting
         /// the port and reading the unit id return 0. Returns null if none do or the list is empty.
         /// </summary>
-        public string autoSenseADviews (ArrayList coms, int gUnitHandle)
+        public string autoSenseADviews (ArrayList coms, int unitHandle)
         {
             int s_aUnitIdLength = 255;
             int ret = 0;
@@ -48,7 +48,7 @@ namespace RennoZa
 
             for (i = size; i >= 0; i--)
             {
-                ret = Vitals247Connect.SetUnitComport(gUnitHandle, (coms[i] as string));
+                ret = Vitals247Connect.SetUnitComport(unitHandle, (coms[i] as string));
                 // The unit is given half a second after the port change before it is queried.
                 System.Threading.Thread.Sleep(500);
                 System.Console.WriteLine((coms[i] as string));

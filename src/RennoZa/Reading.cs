@@ -5,15 +5,15 @@ namespace RennoZa
     class Reading
     {
         public string type;
-        public DateTime t;
-        int rn;
+        public DateTime time;
+        int readingNumber;
 
         
 
-        public Reading(string _type, int _rn)
+        public Reading(string _type, int _readingNumber)
         {
             type = _type;
-            rn = _rn;
+            readingNumber = _readingNumber;
         }
 
         public Reading()
@@ -25,13 +25,13 @@ namespace RennoZa
         {
             // Arguments arrive day-month-year but DateTime takes year-month-day; an impossible
             // date such as 31 April throws ArgumentOutOfRangeException.
-            t = new DateTime(aReadingYear, aReadingMonth, aReadingDay, aReadingHour, aReadingMinute, aReadingSecond);
+            time = new DateTime(aReadingYear, aReadingMonth, aReadingDay, aReadingHour, aReadingMinute, aReadingSecond);
         }
 
         public string getReadingTime()
         {
             // Long formats follow the current culture, so this text varies by locale.
-            return (t.ToLongDateString() + " " + t.ToLongTimeString());
+            return (time.ToLongDateString() + " " + time.ToLongTimeString());
         }
     }
 }
