@@ -136,7 +136,7 @@ static class Vitals247EmrCommon
          if (s_Rc == 0)
          {
             s_aText.Length = s_aLength;//s_aLength is adjusted to length of string
-            s_TextProp.SetValue(aDisplayObject, (object)s_aText.ToString(), null);
+            s_TextProp.SetValue(aDisplayObject, s_aText.ToString(), null);
          }
          else
          {
@@ -144,7 +144,7 @@ static class Vitals247EmrCommon
             // never left with stale text.
             s_aText.Length = 0;
             s_aText.Append("Problem getting text for error# " + aErrorCode.ToString());
-            s_TextProp.SetValue(aDisplayObject, (object)s_aText.ToString(), null);
+            s_TextProp.SetValue(aDisplayObject, s_aText.ToString(), null);
          }
       }
    }
@@ -175,14 +175,14 @@ static class Vitals247EmrCommon
          if (s_Rc == 0)
          {
             s_aText.Length = s_aLength;//s_aLength is adjusted to length of string
-            s_TextProp.SetValue(aDisplayObject, (object)s_aText.ToString(), null);
+            s_TextProp.SetValue(aDisplayObject, s_aText.ToString(), null);
          }
          else
          {
             // The fallback text includes only the error code, not the module id.
             s_aText.Length = 0;
             s_aText.Append("Problem getting text for reading error# " + aErrorCode.ToString());
-            s_TextProp.SetValue(aDisplayObject, (object)s_aText.ToString(), null);
+            s_TextProp.SetValue(aDisplayObject, s_aText.ToString(), null);
          }
 
       }

@@ -82,8 +82,6 @@ namespace RennoZa
             // reports is offered instead.
             if (comUtils.fixFlag == 0)
             {
-                tmpComs = null;
-
                 string[] possiblePorts = SerialPort.GetPortNames();
 
                 foreach (String port in possiblePorts)
@@ -141,8 +139,6 @@ namespace RennoZa
                 retCode = Vitals247UnitManagement.GetUnitHandleByIndex(gUnitNdx, out gUnitHandle);
                 if (retCode == 0)
                 {
-                    // Empty string builder
-                    StringBuilder strBuilder = new StringBuilder(MAX_CHARS);
                     // Point unit to correct com to connect to 
                     String thisCom = rennozaComs.SelectedItem.ToString();
                     // The port is bound by index while later calls use the handle; both refer to
@@ -177,9 +173,8 @@ namespace RennoZa
                         if (retCode == 0)
                         {
                             idBuilder.Length = MAX_CHARS;
-                            var rawModList = idBuilder.ToString();
                             // An empty reply yields one empty-string entry, not an empty array.
-                            this.modules = rawModList.Split(',');
+                            this.modules = idBuilder.ToString().Split(',');
                         }
                         else
                         {
@@ -252,10 +247,8 @@ namespace RennoZa
         private void MivoRix_Find(object sender, EventArgs e)
         {
             this.rennozaLoader.Visible = true;
-            String tester = null;
-
             // Returns null when no listed port answers.
-            tester = utils.autoSenseADviews(coms, gUnitNdx);
+            String tester = utils.autoSenseADviews(coms, gUnitNdx);
 
             if (tester != null)
             {

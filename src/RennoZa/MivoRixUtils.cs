@@ -42,11 +42,9 @@ namespace RennoZa
         public string autoSenseADviews (ArrayList coms, int unitHandle)
         {
             int s_aUnitIdLength = 255;
-            int ret = 0;
-            int size = coms.Count - 1;
-            int i = 0;
+            int ret;
 
-            for (i = size; i >= 0; i--)
+            for (int i = coms.Count - 1; i >= 0; i--)
             {
                 ret = Vitals247Connect.SetUnitComport(unitHandle, (coms[i] as string));
                 // The unit is given half a second after the port change before it is queried.

@@ -93,8 +93,7 @@ namespace RennoZa.HL7
             for (int cc = 0; tests != null && cc < tests.Length; cc++)
             {
                 // OBX set IDs are 1-based, following the array order.
-                string obx = tests[cc].ToObx(cc + 1);
-                fields.Add(obx);
+                fields.Add(tests[cc].ToObx(cc + 1));
             }
 
             return ElementFromSub(fields, '\r');

@@ -21,7 +21,6 @@ namespace RennoZa.HL7
         {
             doc = new XmlDocument();
             this.patient = patient;
-            XmlNamespaceManager nsmgr = new XmlNamespaceManager(doc.NameTable);
             XmlElement fileRoot;
 
             // Sets the Root element of the Message
