@@ -74,29 +74,29 @@ namespace RennoZa.HL7
         public static string OruMessage(HL7Patient patient,
             DateTime observationTime, Observation[] tests)
         {
-            List<string> fields = null;
+            List<string> segments = null;
             if (tests == null)
             {
-                fields = new List<string>(3);
+                segments = new List<string>(3);
             }
             else
             {
-                fields = new List<string>(3 + tests.Length);
+                segments = new List<string>(3 + tests.Length);
             }
 
 
-            fields.Add(MshSegment());
-            fields.Add(PidSegment(patient));
+            segments.Add(MshSegment());
+            segments.Add(PidSegment(patient));
             //observation results set to final
-            fields.Add(ObrSegment(patient.PatientId, observationTime, "F"));
+            segments.Add(ObrSegment(patient.PatientId, observationTime, "F"));
 
             for (int cc = 0; tests != null && cc < tests.Length; cc++)
             {
                 // OBX set IDs are 1-based, following the array order.
-                fields.Add(tests[cc].ToObx(cc + 1));
+                segments.Add(tests[cc].ToObx(cc + 1));
             }
 
-            return ElementFromSub(fields, '\r');
+            return ElementFromSub(segments, '\r');
         }
 
         /// <summary>
